@@ -15,16 +15,14 @@ namespace CommandExecutor
         {
             if(args.Length > 0)
             {
-                var length = args.Length;
-                for (int i = 0; i < length; i++)
+                for (int i = 0; i < args.Length; i++)
                 {
                     CallCommand(args[i]);
                 }
             }
             else
             {
-                var length = batchCmds.Length;
-                for (int i = 0; i < length; i++)
+                for (int i = 0; i < batchCmds.Length; i++)
                 {
                     CallCommand(batchCmds[i]);
                 }
